@@ -187,7 +187,7 @@ namespace DataEditor
             dirName = Path.GetDirectoryName(_pathName);
             fileName = Path.GetFileNameWithoutExtension(_pathName);
             imgPath = "";
-            imgPath = dirName + @"\" + fileName + ".bmp";
+            imgPath = Path.Combine(dirName, fileName + ".bmp");
             if (File.Exists(imgPath))
             {
                 nonedata.imageFileName = imgPath;
@@ -277,7 +277,7 @@ namespace DataEditor
             dirName = Path.GetDirectoryName(_pathName);
             fileName = Path.GetFileNameWithoutExtension(_pathName);
             imgPath = "";
-            imgPath = dirName + @"\" + groupName + ".bmp";
+            imgPath = Path.Combine(dirName, groupName + ".bmp");
             if (File.Exists(imgPath))
             {
                 Groups[GroupIndex].imageFileName = imgPath;

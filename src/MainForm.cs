@@ -26,12 +26,15 @@ namespace DataEditor
         Color SelectionCellBackgroun_;
         Color NonSelectionCellBackgroun_;
 
-        string LanguageFilePath;
+        // Lang.msg beside DataEditor.exe; CodeBase is a file URI, so it is taken as a local path.
+        internal static readonly string LanguageFilePath = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), "Lang.msg");
 
         bool isCTRL;
         bool isSHFT;
 
         int PrevGroupIndex;
+
+        bool isSortEnable;
 
         int iClientWidth;
         int iClientHeight;
@@ -45,6 +48,8 @@ namespace DataEditor
             // read strings from it.
             @global.LangManager = new Language();
             InitializeComponent();
+            ChangeLanguageType(_langType);
+            isSortEnable = _sortEnable;
             this.Width          = _width;
             this.Height         = _height;
 
@@ -54,7 +59,7 @@ namespace DataEditor
 
             dataManager = new DataManager();
             // On a read failure the editing controls are disabled and setup stops here; the
-            // language file is not read on this path.
+            // labels already come from the language file.
             if ( dataManager.ReadFile(_filePathName) == false)
             {
                 AddGroupBTN.Enabled = false;
@@ -142,11 +147,6 @@ namespace DataEditor
 
             CellSelectionMode();
 
-            LanguageFilePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            LanguageFilePath = LanguageFilePath.Substring(6);
-            LanguageFilePath += @"\Lang.msg";
-
-            ChangeLanguageType(_langType);
             //메인폼 초기화 
             //mainform_intilaize
         }
@@ -191,7 +191,8 @@ namespace DataEditor
 
         /// <summary>
         /// Rebuilds columns and rows for a group. Blank header names make no column, and only
-        /// column 0 keeps a sort mode, so header sorting is limited to the first column.
+        /// column 0 keeps a sort mode, and only while the sort flag is on, so header sorting is
+        /// limited to the first column.
         /// </summary>
         private void SetDataGridView(int index)
         {
@@ -203,7 +204,7 @@ namespace DataEditor
                 if (field.Length == 0)
                     continue;
                 int column = dataGridView.Columns.Add(field, field);
-                if (column != 0) {
+                if (column != 0 || !isSortEnable) {
                     dataGridView.Columns[column].SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
             }
@@ -442,7 +443,7 @@ namespace DataEditor
                 
 
                 int column = dataGridView.Columns.Add(field, field);
-                if (column != 0) 
+                if (column != 0 || !isSortEnable) 
                 {
                     dataGridView.Columns[column].SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
@@ -896,8 +897,8 @@ namespace DataEditor
             int maxSize = (MultiSelectedCellData.maxCellIndexForRect.Y - MultiSelectedCellData.minCellIndexforRect.Y + 1) *
                           (MultiSelectedCellData.maxCellIndexForRect.X - MultiSelectedCellData.minCellIndexforRect.X + 1);
 
-            System.Drawing.Point Diff;
-            System.Drawing.Point newIndex;
+            System.Drawing.Point Diff = new System.Drawing.Point();
+            System.Drawing.Point newIndex = new System.Drawing.Point();
 
             Diff.X = MultiSelectedCellData.minCellIndexforRect.X - CellClipboard.minCellIndexforRect.X;
             Diff.Y = MultiSelectedCellData.minCellIndexforRect.Y - CellClipboard.minCellIndexforRect.Y;
@@ -1234,17 +1235,14 @@ namespace DataEditor
         }
 
         /// <summary>
-        /// Only column 0 keeps a sort mode, so this runs for header clicks on the first column,
-        /// once per compared pair. When both values convert to double they compare as numbers.
-        /// Otherwise the shorter text sorts first and equal lengths fall back to string.Compare, so
+        /// Only column 0 keeps a sort mode, and only with the sort flag on, so this runs for header
+        /// clicks on the first column, once per compared pair. When both values convert to double
+        /// they compare as numbers. Otherwise the shorter text sorts first and equal lengths fall
+        /// back to string.Compare, so
         /// "9" sorts before "10" and "ab" before "abc". Handled makes the grid use SortResult.
         /// </summary>
         private void dataGridView_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
-            MultiSelectedCellData.Reset();
-            MultiSelectedRowData.Reset();
-            dataGridView.ClearSelection();
-
             bool isInt = true;
             try
             {
@@ -1285,6 +1283,17 @@ namespace DataEditor
             }
 
             e.Handled = true;
+        }
+
+        /// <summary>
+        /// Runs once the rows have moved, so the data manager takes the sorted order.
+        /// </summary>
+        private void dataGridView_Sorted(object sender, EventArgs e)
+        {
+            MultiSelectedCellData.Reset();
+            MultiSelectedRowData.Reset();
+            dataGridView.ClearSelection();
+
             dataManager.SetGroupData(GetCurrentGroupIndex(), dataGridView.Rows);
             SaveBTn.Enabled = true;
             RollBackDataBTN.Enabled = true;

@@ -1,6 +1,7 @@
 #define DISPLAY_DATA_EDITOR_LOG
 using System;
 using System.Windows.Forms;
+using System.IO;
 
 namespace DataEditor
 {
@@ -22,8 +23,9 @@ namespace DataEditor
             string lang;
 
             // Exactly seven arguments select the launcher values: title, path, sort flag, height,
-            // width, then language at index 6. Index 5 is never read. Any other count uses the
-            // fixed defaults below.
+            // width, then language at index 6. Index 5 is never read. Any other non-empty list is
+            // read as key=value arguments (-db=, -title=, -sort=enable, -lang=), and no arguments
+            // use the fixed defaults below.
             if ( 7 == args.Length ) {
                 title = args[0];
                 path = args[1];
@@ -34,6 +36,16 @@ namespace DataEditor
                 // Height comes before width in the argument order.
                 height = int.Parse(args[3]);
                 width = int.Parse(args[4]);
+            }
+            else if ( args.Length > 0 ) {
+                ArgmentProcessor ap = new ArgmentProcessor(args);
+
+                path = ap.getDBFilePath();
+                title = ap.getTitleCaption();
+                sortEnable = ap.isSort();
+                width = ap.getWidth();
+                height = ap.getHeight();
+                lang = ap.getLangType();
             }
             else {
                 title = "DATA_LIST_EXPANSION";
@@ -46,6 +58,19 @@ namespace DataEditor
                 height = 892;
 
                 
+            }
+
+            // The language must be set before any lookup, including the missing-file message
+            // below.
+            @global.Lang_Type = lang.ToUpper();
+            @global.LangManager = new Language();
+            @global.LangManager.ReadMsgFile(MainForm.LanguageFilePath, lang);
+
+            // With no file, the error is shown in the chosen language and the program exits
+            // without opening the editor.
+            if (!File.Exists(path)) {
+                MessageBox.Show(@global.LangManager.GetLanguageString((int)MSG_LANG.NOFILE));
+                return;
             }
 
             mainFrm = new MainForm(title, path, sortEnable, width, height, lang);
