@@ -1238,8 +1238,8 @@ namespace DataEditor
         /// Only column 0 keeps a sort mode, and only with the sort flag on, so this runs for header
         /// clicks on the first column, once per compared pair. When both values convert to double
         /// they compare as numbers. Otherwise the shorter text sorts first and equal lengths fall
-        /// back to string.Compare, so
-        /// "9" sorts before "10" and "ab" before "abc". Handled makes the grid use SortResult.
+        /// back to string.Compare, so "9" sorts before "10" and "ab" before "abc". Handled makes
+        /// the grid use SortResult.
         /// </summary>
         private void dataGridView_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
