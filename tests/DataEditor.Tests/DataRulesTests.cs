@@ -47,7 +47,7 @@ namespace DataEditor.Tests
         {
             string path = Ui.Data("items.txt", "[A]", "* note", "[B]", "!ID\tN", "1\ta");
             bool combo = true;
-            Ui.Run(new[] { "-db=" + path, "-title=T", "-sort=enable", "-lang=E" }, editor =>
+            Ui.Open(path, editor =>
             {
                 combo = editor.Find<ComboBox>("GroupSelectCombo").Enabled;
             });

@@ -14,7 +14,7 @@ namespace DataEditor.Tests
         static string[] Edit(System.Action<MainForm, DataGridView> steps)
         {
             string path = Ui.Data("rows.txt", rows);
-            Ui.Run(new[] { "-db=" + path, "-title=T", "-sort=enable", "-lang=E" }, editor =>
+            Ui.Open(path, editor =>
             {
                 steps(editor, editor.Grid());
                 editor.Press("SaveBTn");

@@ -24,16 +24,11 @@ namespace DataEditor.Tests
             "11\tShield",
         };
 
-        static bool Open(string path, System.Action<MainForm> steps, bool sort = true)
-        {
-            return Ui.Run(new[] { "-db=" + path, "-title=T", "-sort=" + (sort ? "enable" : "no"), "-lang=E" }, steps);
-        }
-
         [Fact]
         public void OpenListsTheGroupsAndShowsTheFirst()
         {
             string[] groups = null, headers = null, names = null;
-            Open(Ui.Data("items.txt", items), editor =>
+            Ui.Open(Ui.Data("items.txt", items), editor =>
             {
                 groups = editor.Find<ComboBox>("GroupSelectCombo").Items.Cast<string>().ToArray();
                 headers = editor.Grid().Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray();
@@ -49,7 +44,7 @@ namespace DataEditor.Tests
         {
             bool combo = true;
             string[] ids = null;
-            Open(Ui.Data("plain.txt", "-- plain table", "!ID\tNAME", "1\ta", "2\tb"), editor =>
+            Ui.Open(Ui.Data("plain.txt", "-- plain table", "!ID\tNAME", "1\ta", "2\tb"), editor =>
             {
                 combo = editor.Find<ComboBox>("GroupSelectCombo").Enabled;
                 ids = editor.Grid().Column(0);
@@ -63,7 +58,7 @@ namespace DataEditor.Tests
         {
             int columns = 0;
             string[] names = null;
-            Open(Ui.Data("items.txt", items), editor =>
+            Ui.Open(Ui.Data("items.txt", items), editor =>
             {
                 editor.Find<ComboBox>("GroupSelectCombo").SelectedIndex = 1;
                 columns = editor.Grid().Columns.Count;
@@ -77,7 +72,7 @@ namespace DataEditor.Tests
         public void SaveWritesTheEditAndKeepsEveryOtherLine()
         {
             string path = Ui.Data("items.txt", items);
-            Open(path, editor =>
+            Ui.Open(path, editor =>
             {
                 editor.Grid().Type(2, 1, "175");
                 editor.Press("SaveBTn");
@@ -95,7 +90,7 @@ namespace DataEditor.Tests
             int group = -1;
             bool selected = false;
             string[] shown = null;
-            Open(path, editor =>
+            Ui.Open(path, editor =>
             {
                 editor.Grid().Type(2, 1, "175");
                 editor.Press("SaveBTn");
@@ -113,7 +108,7 @@ namespace DataEditor.Tests
         public void CloseWithEditsSavesOnOkAndNotOnCancel()
         {
             string saved = Ui.Data("items.txt", items);
-            Open(saved, editor =>
+            Ui.Open(saved, editor =>
             {
                 editor.Grid().Type(2, 1, "175");
                 Ui.Answer(DialogResult.OK);
@@ -124,7 +119,7 @@ namespace DataEditor.Tests
 
             string kept = Ui.Data("items.txt", items);
             bool closed = false;
-            Open(kept, editor =>
+            Ui.Open(kept, editor =>
             {
                 editor.Grid().Type(2, 1, "175");
                 editor.Press("CloseBTN");
@@ -139,7 +134,7 @@ namespace DataEditor.Tests
         {
             bool open = false;
             string[] shown = null;
-            Open(Ui.Data("items.txt", items.Concat(new[] { "12\t" }).ToArray()), editor =>
+            Ui.Open(Ui.Data("items.txt", items.Concat(new[] { "12\t" }).ToArray()), editor =>
             {
                 editor.Grid().Type(2, 1, "175");
                 Ui.Answer(DialogResult.OK);
@@ -155,7 +150,7 @@ namespace DataEditor.Tests
         public void RollBackShowsTheRowsAsLoaded()
         {
             string[] prices = null;
-            Open(Ui.Data("items.txt", items), editor =>
+            Ui.Open(Ui.Data("items.txt", items), editor =>
             {
                 editor.Grid().Type(2, 0, "1");
                 editor.Grid().Type(2, 1, "2");
@@ -174,7 +169,7 @@ namespace DataEditor.Tests
         public void HeaderSortThenSaveWritesTheSortedOrder()
         {
             string path = Ui.Data("ids.txt", "[A]", "!ID\tNAME", "10\ta", "9\tb", "100\tc", "2\td");
-            Open(path, editor =>
+            Ui.Open(path, editor =>
             {
                 ClickHeader(editor.Grid());
                 editor.Press("SaveBTn");
@@ -187,7 +182,7 @@ namespace DataEditor.Tests
         {
             DataGridViewColumnSortMode mode = DataGridViewColumnSortMode.Automatic;
             string[] ids = null;
-            Open(Ui.Data("ids.txt", "[A]", "!ID\tNAME", "10\ta", "9\tb"), editor =>
+            Ui.Open(Ui.Data("ids.txt", "[A]", "!ID\tNAME", "10\ta", "9\tb"), editor =>
             {
                 mode = editor.Grid().Columns[0].SortMode;
                 ClickHeader(editor.Grid());
@@ -200,7 +195,7 @@ namespace DataEditor.Tests
         [Fact]
         public void SortCompareTakesNumbersAsNumbersElseShorterTextFirst()
         {
-            Open(Ui.Data("ids.txt", "[A]", "!ID\tNAME", "1\ta"), editor =>
+            Ui.Open(Ui.Data("ids.txt", "[A]", "!ID\tNAME", "1\ta"), editor =>
             {
                 DataGridViewColumn column = editor.Grid().Columns[0];
                 System.Func<object, object, int> compare = (a, b) =>
@@ -227,7 +222,7 @@ namespace DataEditor.Tests
             bool weapon = false, armor = true;
             Size size = Size.Empty;
             string title = null;
-            Open(path, editor =>
+            Ui.Open(path, editor =>
             {
                 weapon = editor.Find<Button>("ImageViewerBTN").Enabled;
                 editor.Press("ImageViewerBTN");

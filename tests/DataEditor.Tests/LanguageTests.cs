@@ -41,11 +41,11 @@ namespace DataEditor.Tests
         {
             string path = Ui.Data("items.txt", "[A]", "!ID\tNAME", "1\ta");
             string save = null, close = null;
-            Ui.Run(new[] { "-db=" + path, "-title=T", "-sort=enable", "-lang=J" }, editor =>
+            Ui.Open(path, editor =>
             {
                 save = editor.Find<Button>("SaveBTn").Text;
                 close = editor.Find<Button>("CloseBTN").Text;
-            });
+            }, lang: "J");
             Assert.Equal("保存", save);
             Assert.Equal("閉じる", close);
         }
@@ -58,7 +58,7 @@ namespace DataEditor.Tests
             File.Move(MainForm.LanguageFilePath, moved);
             try
             {
-                Assert.True(Ui.Run(new[] { "-db=" + path, "-title=T", "-sort=enable", "-lang=E" }, editor => { }));
+                Assert.True(Ui.Open(path, editor => { }));
             }
             finally
             {

@@ -92,6 +92,12 @@ namespace DataEditor.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        /// <summary>Starts the editor on a data file with key=value arguments, as Run does.</summary>
+        public static bool Open(string path, Action<MainForm> steps, string lang = "E", bool sort = true)
+        {
+            return Run(new[] { "-db=" + path, "-title=T", "-sort=" + (sort ? "enable" : "no"), "-lang=" + lang }, steps);
+        }
+
         /// <summary>
         /// Calls Program.Main with args; steps run with the editor once it shows, then every form
         /// is closed. Returns whether the editor showed.
