@@ -18,7 +18,7 @@ namespace DataEditor
 		public static string ToUnicodeString(string str)
 		{
 			byte[] bytes = Encoding.Unicode.GetBytes(str);
-			return Encoding.UTF8.GetString(bytes);
+			return Encoding.Unicode.GetString(bytes);
 		}
 	};
 }

@@ -100,13 +100,14 @@ namespace DataEditor
             int groupCount = 0;
 
             // Cuts the file into blocks at each '[' line: block 0 holds lines before the first
-            // group, block n the lines of group n.
+            // group, block n the lines of group n. The reader is closed however the loop ends.
+            using (file)
             while (fileread)
             {
                 List<string> lineGroup = new List<string>();
-                // A block stops after 10000 kept lines; the next block then continues the same
-                // group, so later lines are given to the wrong group index.
-                for (int count = 0; count < 10000; count++)
+                // A block stops only at the end of the file or at the next '[' line, so a group of
+                // any length stays in one block.
+                while (true)
                 {
                     if (file.EndOfStream)
                     {
@@ -141,7 +142,6 @@ namespace DataEditor
                 lineGroupList.Add(lineGroup);
             }
 
-            file.Close();
             if (groupCount == 0)
             {
                 if (!FillNoneGroupInfo(lineGroupList[0], _filePathName))
@@ -201,9 +201,8 @@ namespace DataEditor
             for (int count = 0; count < lineGroup.Count; count++)
             {
                 string firstTrimData = CheckFirstBlank(lineGroup[count]);
-                // Uses index 1 without a length check, so a one-character line starting with '-'
-                // throws.
-                if (firstTrimData[0] == '-' && firstTrimData[1] == '-' ||
+                // A lone '-' is not a "--" comment.
+                if (firstTrimData[0] == '-' && firstTrimData.Length > 1 && firstTrimData[1] == '-' ||
                     firstTrimData[0] == '*' || firstTrimData[0] == '\"')
                 {
                     comment.Add(lineGroup[count]);
@@ -241,7 +240,12 @@ namespace DataEditor
                         string str = SpaceCheck(RowLine);
                         List<string> linebuf = new List<string>();
                         // splitor is set by MakeColumnHeader, so a data row before any header
-                        // throws here.
+                        // fails the read with message 44.
+                        if (splitor == null)
+                        {
+                            System.Windows.Forms.MessageBox.Show(filePathName + global.LangManager.GetLanguageString(44));
+                            return false;
+                        }
                         string[] tmp = str.Split(splitor.ToCharArray());
                         foreach (string s in tmp)
                         {
@@ -334,7 +338,7 @@ namespace DataEditor
                 else
                 {
                     // Data before any header in the whole file: the last file comment line is used
-                    // as the header to set splitor.
+                    // as the header to set splitor; without one the read fails.
                     if (splitor == null)
                     {
                         string str;
@@ -350,11 +354,21 @@ namespace DataEditor
                             Groups[GroupIndex].columnCount = Groups[GroupIndex].columnHeaderNames.Length;
                             existHeader = true;
                         }
+                        else
+                        {
+                            return false;
+                        }
                     }
 
                     // データを分解して格納
                     string Data = RowLine;
                     string str3 = Data;
+                    // A header split by spaces gives a tab splitor, so a row without tabs has its
+                    // blanks turned into tabs as the header's were.
+                    if (splitor == "\t" && str3.IndexOf('\t') == -1)
+                    {
+                        str3 = SpaceCheck(Data);
+                    }
 
                     List<string> linebuf = new List<string>();
                     string[] tmp = str3.Split(splitor.ToCharArray());
@@ -506,12 +520,16 @@ namespace DataEditor
                 if (s[0] == '[')
                 {
                     GroupNameBuf = s;
-                    while (GroupNameBuf[0] == '[')
+                    while (GroupNameBuf.Length > 0 && GroupNameBuf[0] == '[')
                     {
                         GroupNameBuf = GroupNameBuf.Remove(0, 1);
                     }
-                    // A field with no ']' makes begin -1 and Remove throws.
+                    // A field with no ']' keeps the whole rest as the name.
                     int begin = GroupNameBuf.IndexOf(']');
+                    if (begin == -1)
+                    {
+                        begin = GroupNameBuf.Length;
+                    }
                     int len = GroupNameBuf.Length - begin;
                     GroupNameBuf = GroupNameBuf.Remove(begin, len);
                 }
@@ -685,17 +703,21 @@ namespace DataEditor
             file.Flush();
             file.Close();
 
-            // A failed copy is swallowed and Save still returns true, so the caller cannot tell
-            // the original was not replaced.
+            // A failed copy shows its reason and returns false with no error cells, so the caller
+            // keeps the edits unsaved.
             try
             {
                 File.Copy(path, filePathName, true);
             }
-            catch (IOException)
+            catch (IOException e)
             {
+                System.Windows.Forms.MessageBox.Show(e.Message);
+                return false;
             }
-            catch (UnauthorizedAccessException)
+            catch (UnauthorizedAccessException e)
             {
+                System.Windows.Forms.MessageBox.Show(e.Message);
+                return false;
             }
 
             return true;
@@ -738,9 +760,8 @@ namespace DataEditor
             {
                 DatatBuf.Add(new List<string>()); // データ一個分格納する配列を追加
 
-                // Copies columnCount cells per row, so a shorter original row throws and extra
-                // cells are dropped.
-                for (int i = 0; i < Groups[GroupIndex].columnCount; i++)
+                // Copies every cell of the row as it was loaded, however many there are.
+                for (int i = 0; i < origDatatemp[count].Count; i++)
                 {
                     DatatBuf[count].Add(origDatatemp[count][i]);
                 }

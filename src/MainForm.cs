@@ -271,8 +271,13 @@ namespace DataEditor
                     List<int> numberList = new List<int>();
                     foreach (int Number in errorCellPoint.Keys)
                     numberList.Add(Number);
-                    // The first key of the error dictionary picks the group to show, so a failed
-                    // save must report at least one group.
+                    // The first key of the error dictionary picks the group to show. A save that
+                    // failed while writing the file reports no group and only keeps the window.
+                    if (numberList.Count == 0)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     if (GetCurrentGroupIndex() != numberList[0])
                     {
                     // Changing the combo rebuilds the grid and clears the selection, so the error
@@ -304,7 +309,8 @@ namespace DataEditor
         /// <summary>
         /// Size is recorded only in the normal window state, so a maximized size is never stored.
         /// It is kept per group for SelectedIndexChanged to restore. dataManager is checked because
-        /// setting Width in the constructor raises Resize before dataManager exists.
+        /// setting Width in the constructor raises Resize before dataManager exists, and the group
+        /// count because a failed read of a file without groups leaves none.
         /// </summary>
         private void MainForm_Resize(object sender, EventArgs e)
         {
@@ -316,7 +322,7 @@ namespace DataEditor
                 iClientHeight = this.ClientRectangle.Bottom - this.ClientRectangle.Top;
             }
 
-            if (dataManager != null)
+            if (dataManager != null && dataManager.GetGroupCount() > 0)
             {
                 dataManager.SetGroupClientSize(GetCurrentGroupIndex() , iClientWidth , iClientHeight);
             }
@@ -1372,6 +1378,9 @@ namespace DataEditor
                 List<int> numberList = new List<int>();
                 foreach (int Number in errorCellPoint.Keys)
                     numberList.Add(Number);
+                // A save that failed while writing the file reports no group; Save stays on.
+                if (numberList.Count == 0)
+                    return;
 
                 if (GetCurrentGroupIndex() != numberList[0])
                 {

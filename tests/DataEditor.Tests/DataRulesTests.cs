@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,6 +24,17 @@ namespace DataEditor.Tests
             DataManager data = Read(Ui.Data("plain.txt", header, row));
             Assert.Equal(new[] { "ID", "NAME" }, data.GetGroupHeaderNames(0));
             Assert.Equal(new[] { "1", "Sword" }, data.GetGroupRow(0, 0));
+            Assert.Equal(new[] { "1", "Sword" }, Read(Ui.Data("items.txt", "[A]", header, row)).GetGroupRow(0, 0));
+        }
+
+        [Fact]
+        public void GroupAfterALongGroupKeepsItsOwnRows()
+        {
+            string[] lines = new[] { "[A]", "!ID\tN" }.Concat(Enumerable.Range(0, 10001).Select(i => i + "\ta"))
+                .Concat(new[] { "[B]", "!ID\tN", "7\tb" }).ToArray();
+            DataManager data = Read(Ui.Data("items.txt", lines));
+            Assert.Equal(10001, data.GetGroupRowCount(0));
+            Assert.Equal(new[] { "7", "b" }, data.GetGroupRow(1, 0));
         }
 
         [Fact]
@@ -53,6 +65,22 @@ namespace DataEditor.Tests
             });
             Assert.Equal(new[] { "The first group has no column header." }, Ui.Shown);
             Assert.False(combo);
+        }
+
+        [Theory]
+        [InlineData("[A]", "1\ta", "!ID\tN")]
+        [InlineData("1\ta", "!ID\tN", "2\tb")]
+        public void DataBeforeAnyHeaderFailsTheReadWithMessage44(params string[] lines)
+        {
+            string path = Ui.Data("items.txt", lines);
+            int columns = -1;
+            Assert.True(Ui.Open(path, editor =>
+            {
+                columns = editor.Grid().Columns.Count;
+                editor.Width += 100;
+            }));
+            Assert.Equal(new[] { path + ": no column header before the data rows." }, Ui.Shown);
+            Assert.Equal(0, columns);
         }
     }
 }

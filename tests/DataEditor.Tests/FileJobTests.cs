@@ -105,6 +105,26 @@ namespace DataEditor.Tests
         }
 
         [Fact]
+        public void SaveThatCannotReplaceTheFileSaysWhyAndStaysOn()
+        {
+            string path = Ui.Data("items.txt", items);
+            bool save = false;
+            string[] shown = null;
+            Ui.Open(path, editor =>
+            {
+                editor.Grid().Type(2, 1, "175");
+                using (File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    editor.Press("SaveBTn");
+                shown = Ui.Shown.ToArray();
+                save = editor.Find<Button>("SaveBTn").Enabled;
+                editor.Press("SaveBTn");
+            });
+            Assert.Contains(path, Assert.Single(shown));
+            Assert.True(save);
+            Assert.Equal("2\tAxe\t175", Ui.Lines(path)[4]);
+        }
+
+        [Fact]
         public void CloseWithEditsSavesOnOkAndNotOnCancel()
         {
             string saved = Ui.Data("items.txt", items);
@@ -150,14 +170,15 @@ namespace DataEditor.Tests
         public void RollBackShowsTheRowsAsLoaded()
         {
             string[] prices = null;
-            Ui.Open(Ui.Data("items.txt", items), editor =>
+            // The second row was loaded with fewer cells than the header has columns.
+            Ui.Open(Ui.Data("items.txt", "[A]", "!ID\tNAME\tPRICE", "1\ta\t100", "2\tb"), editor =>
             {
                 editor.Grid().Type(2, 0, "1");
                 editor.Grid().Type(2, 1, "2");
                 editor.Press("RollBackDataBTN");
                 prices = editor.Grid().Column(2);
             });
-            Assert.Equal(new[] { "100", "150" }, prices);
+            Assert.Equal(new[] { "100", "" }, prices);
         }
 
         static void ClickHeader(DataGridView grid)
