@@ -16,8 +16,9 @@ namespace DataEditor
         }
 
         /// <summary>
-        /// Returns false for a missing file, a bad header or a MSG line without exactly three
-        /// fields; unknown codes fall back to "E".
+        /// Returns false for a missing file, a bad header, a MSG line without exactly three
+        /// fields or a line of the chosen language without its text; unknown codes fall back
+        /// to "E".
         /// </summary>
         public bool ReadMsgFile(string _path , string langType)
         {
@@ -56,6 +57,8 @@ namespace DataEditor
             List<string> langData = new List<string>();
             List<string> words = new List<string>();
 
+            // The reader is closed however the loop ends, returns included.
+            using (sr)
             while(!sr.EndOfStream)
             {
                 str_temp = sr.ReadLine();
@@ -119,6 +122,10 @@ namespace DataEditor
                 }
                 else if (LanguageType == words[0])
                 {
+                    // A language line without its text fails the read like a bad MSG line.
+                    if (words.Count < 2)
+                        return false;
+
                     langList.Add(words[0]);
                     langData.Add(words[1]);
                 }

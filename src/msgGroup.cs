@@ -37,7 +37,7 @@ namespace DataEditor
             {
                 if (DataList[nIdx].LanguageExist(Lang))
                 {
-                    str = DataList[0].GetDataString(Lang);
+                    str = DataList[nIdx].GetDataString(Lang);
                     break;
                 }
             }

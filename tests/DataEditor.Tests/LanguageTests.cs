@@ -25,6 +25,7 @@ namespace DataEditor.Tests
         public void ShippedFileHasEveryUsedIdInEachLanguage(string lang, string closeLabel)
         {
             Language language = Read(lang);
+            File.Open(MainForm.LanguageFilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             Assert.Empty(usedIds.Where(id => language.GetLanguageString(id).Length == 0));
             Assert.Equal(closeLabel, language.GetLanguageString((int)BTN_LANG.CLOSE_BTN));
         }
@@ -70,10 +71,12 @@ namespace DataEditor.Tests
         [Theory]
         [InlineData("DBE_ID\tLANG", "MSG\t1\tFILE_LABEL", "E\tFile")]
         [InlineData("DBE_ID\tLANGUAGE", "MSG\t1", "E\tFile")]
-        public void BadHeaderOrShortMsgLineFailsTheRead(params string[] lines)
+        [InlineData("DBE_ID\tLANGUAGE", "MSG\t1\tFILE_LABEL", "E")]
+        public void BadHeaderOrShortLineFailsTheReadAndClosesTheFile(params string[] lines)
         {
             string path = Ui.Data("Lang.msg", lines);
             Assert.False(new Language().ReadMsgFile(path, "E"));
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
     }
 }
