@@ -16,7 +16,8 @@ namespace DataEditor
             foreach (string arg in _args)
             {
                 // An argument without '=' makes spl[1] throw, and a repeated key makes Add throw.
-                var spl = arg.Split('=');
+                // The value is all that follows the first '='.
+                var spl = arg.Split(new char[] { '=' }, 2);
                 Args_.Add(spl[0], spl[1]);
             }
         }

@@ -52,6 +52,8 @@ namespace DataEditor
             // edited.
             cellVal = textBox1.Text;
             indeVal = textBox2.Text;
+            // A form shown with ShowDialog is not disposed when it closes.
+            form.Dispose();
             return dialogResult;
         }
     }

@@ -39,6 +39,7 @@ namespace DataEditor
             form.AcceptButton = button;
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
     }

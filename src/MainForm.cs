@@ -466,7 +466,8 @@ namespace DataEditor
             int iCulCount = 0;
             if (dataManager.GetGroupClientSize(GetCurrentGroupIndex()).X > 0 || dataManager.GetGroupClientSize(GetCurrentGroupIndex()).Y > 0) 
             {
-                this.Width = dataManager.GetGroupClientSize(GetCurrentGroupIndex()).X;
+                // The stored width is a client width, so it is set as one.
+                this.ClientSize = new System.Drawing.Size(dataManager.GetGroupClientSize(GetCurrentGroupIndex()).X, this.ClientSize.Height);
                 this.Height = dataManager.GetGroupClientSize(GetCurrentGroupIndex()).Y;
             }
             else 
@@ -575,8 +576,8 @@ namespace DataEditor
                 }
                 dataManager.SetGroupName(GroupSelectCombo.SelectedIndex, strName);
                 GroupSelectCombo.Items[GroupSelectCombo.SelectedIndex] = strName;
+                SaveBTn.Enabled = true;
             }
-            SaveBTn.Enabled = true;
         }
 
         private void DeleteGroupBTN_Click(object sender, EventArgs e)
@@ -824,10 +825,11 @@ namespace DataEditor
             }
 
             // Each clipboard line overwrites one row, counting down from the selected row. Lines
-            // that would fall past the last grid row are dropped.
+            // that would fall past the last grid row, and lines with fewer values than a full row
+            // such as the empty one after a closing newline, are dropped.
             for (int nowClipRow = 0; nowClipRow < clipValue.Count; nowClipRow++)
             {
-                if (NowRowIndex + nowClipRow <= dataGridView.Rows.Count - 1)
+                if (NowRowIndex + nowClipRow <= dataGridView.Rows.Count - 1 && clipValue[nowClipRow].Count > dataGridView.Columns.Count)
                 {
                     if (clipValue.Count == 1)
                     {
@@ -848,7 +850,8 @@ namespace DataEditor
                     {
                         for (int nowClipColumn = 0; nowClipColumn < dataGridView.SelectedRows[0].Cells.Count; nowClipColumn++)
                         {
-                            dataGridView[nowClipColumn, nowClipRow + NowRowIndex].Value = clipValue[nowClipRow][nowClipColumn + 1];
+                            // Every line but the last ends in the '\r' of its line end, which is dropped.
+                            dataGridView[nowClipColumn, nowClipRow + NowRowIndex].Value = clipValue[nowClipRow][nowClipColumn + 1].TrimEnd('\r');
                         }
                         newPasteIndexList.Add(nowClipRow + NowRowIndex);
                     }
@@ -1091,16 +1094,18 @@ namespace DataEditor
                 dataGridView.ClearSelection();
                 for (int nowPasteRow = 0; nowPasteRow < clipboardvalue.Count; nowPasteRow++) 
                 {
-                    if (clipboardvalue[nowPasteRow].Count == 0) 
+                    // An empty line, such as the one after a closing newline, or a line with fewer
+                    // values than a full row ends the paste; the rows inserted so far are kept.
+                    if (clipboardvalue[nowPasteRow].Count <= dataGridView.Columns.Count) 
                     { 
-                        return; 
+                        break; 
                     }
                     dataGridView.Rows.InsertCopy(lowerLimit, lowerLimit + 1);
                     for (int nowRowCell = 0; nowRowCell < dataGridView.Rows[lowerLimit + 1].Cells.Count; nowRowCell++) 
                     {
                         // Value 0 of each line is the row header column of a full-row copy, hence
-                        // the + 1.
-                        dataGridView.Rows[lowerLimit + 1].Cells[nowRowCell].Value = clipboardvalue[nowPasteRow][nowRowCell + 1];
+                        // the + 1. The '\r' of a line end is dropped.
+                        dataGridView.Rows[lowerLimit + 1].Cells[nowRowCell].Value = clipboardvalue[nowPasteRow][nowRowCell + 1].TrimEnd('\r');
                     }
                     newPasteindexList.Add(lowerLimit + 1);
                     // lowerLimit advances so the next line goes below the row just inserted, which
@@ -1147,12 +1152,17 @@ namespace DataEditor
             else 
             {
                 index = dataGridView.Rows.Count - 1;
-                dataGridView.Rows.InsertCopy( index, index + 1);
+                // A group without rows has no row to copy, so a plain row is added.
+                if (index < 0)
+                    dataGridView.Rows.Add();
+                else
+                    dataGridView.Rows.InsertCopy( index, index + 1);
                 for (int i = dataManager.GetGroupColumnCount(GetCurrentGroupIndex()), j = 0; j < i; j++) 
                 {
                     dataGridView.Rows[index + 1].Cells[j].Value = null;
                 }
             }
+            dataManager.SetGroupData(GetCurrentGroupIndex(), dataGridView.Rows);
             RollBackDataBTN.Enabled = true;
             SaveBTn.Enabled = true;
             dataManager.Edited(GetCurrentGroupIndex() , true);
@@ -1214,6 +1224,11 @@ namespace DataEditor
                         return;
                     }
                 }
+            }
+            else
+            {
+                // A cancelled dialog changes nothing.
+                return;
             }
             dataManager.SetGroupData(GetCurrentGroupIndex() , dataGridView.Rows );
 
@@ -1329,13 +1344,18 @@ namespace DataEditor
             {
                 index = dataGridView.Rows.Count - 1;
 
-                dataGridView.Rows.InsertCopy(index, index + 1);
+                // A group without rows has no row to copy, so a plain row is added.
+                if (index < 0)
+                    dataGridView.Rows.Add();
+                else
+                    dataGridView.Rows.InsertCopy(index, index + 1);
                 for (int i = dataManager.GetGroupColumnCount(GetCurrentGroupIndex()), j = 0; j < i; j++)
                 {
                     dataGridView.Rows[index + 1].Cells[j].Value = null;
                 }
             }
 
+            dataManager.SetGroupData(GetCurrentGroupIndex(), dataGridView.Rows);
             RollBackDataBTN.Enabled = true;
             SaveBTn.Enabled = true;
             dataManager.Edited(GetCurrentGroupIndex() , true);
@@ -1360,8 +1380,12 @@ namespace DataEditor
                     AddRow(dataManager.GetGroupRow(GetCurrentGroupIndex(), i));
                 }
                 MultiSelectedRowData.Reset();
-                MultiSelectedRowData.Add(dataGridView.Rows[0]);
-                MultiSelectedRowData.IndexList.Add(dataGridView.Rows[0].Index);
+                // A group loaded without rows has no first row to record.
+                if (dataGridView.Rows.Count > 0)
+                {
+                    MultiSelectedRowData.Add(dataGridView.Rows[0]);
+                    MultiSelectedRowData.IndexList.Add(dataGridView.Rows[0].Index);
+                }
             }
             RollBackDataBTN.Enabled = false;
         }

@@ -116,6 +116,20 @@ namespace DataEditor.Tests
                 Key(grid, Keys.V);
             });
             Assert.Equal(new[] { "1\ta\t12.5", "2\tb\t20", "1\ta\t12.5", "4\td\t40" }, saved);
+
+            string[] prices = null;
+            saved = Edit((editor, grid) =>
+            {
+                Drag(grid, -1, 0, -1, 1);
+                Key(grid, Keys.C);
+                // Another program ends every copied row with "\r\n".
+                Clipboard.SetText(Clipboard.GetText().Replace("\n", "\r\n") + "\r\n");
+                Click(grid, -1, 1);
+                Key(grid, Keys.V);
+                prices = grid.Column(2);
+            });
+            Assert.Equal(new[] { "12.5", "12.5", "20", "40" }, prices);
+            Assert.Equal(new[] { "1\ta\t12.5", "1\ta\t12.5", "2\tb\t20", "4\td\t40" }, saved);
         }
 
         [Fact]
@@ -154,6 +168,18 @@ namespace DataEditor.Tests
                 Menu(grid, "PasteAddToolStripMenuItem");
             });
             Assert.Equal(new[] { "1\ta\t12.5", "2\tb\t20", "3\tc\t30", "4\td\t40", "1\ta\t12.5", "2\tb\t20" }, saved);
+
+            // Rows copied from another program end in a newline.
+            string[] prices = null;
+            saved = Edit((editor, grid) =>
+            {
+                Clipboard.SetText("\t5\te\t50\r\n");
+                Click(grid, -1, 0);
+                editor.Press("AddRowBTN");
+                prices = grid.Column(2);
+            });
+            Assert.Equal(new[] { "12.5", "50", "20", "30", "40" }, prices);
+            Assert.Equal(new[] { "1\ta\t12.5", "5\te\t50", "2\tb\t20" }, saved.Take(3));
         }
 
         [Fact]
