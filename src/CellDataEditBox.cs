@@ -20,9 +20,9 @@ namespace DataEditor
             Button button = new Button();
 
             form.Text = title;
-            label1.Text = global.LangManager.GetLanguageString(41);
-            label2.Text = global.LangManager.GetLanguageString(42);
-            button.Text = global.LangManager.GetLanguageString(43);
+            label1.Text = global.LangManager.GetLanguageString((int)MSG_LANG.EDITVALUE);
+            label2.Text = global.LangManager.GetLanguageString((int)MSG_LANG.STEPEDIT);
+            button.Text = global.LangManager.GetLanguageString((int)MSG_LANG.OK);
             // The button closes the form with OK, so no click handler is needed.
             button.DialogResult = DialogResult.OK;
 

@@ -243,7 +243,7 @@ namespace DataEditor
                         // fails the read with message 44.
                         if (splitor == null)
                         {
-                            System.Windows.Forms.MessageBox.Show(filePathName + global.LangManager.GetLanguageString(44));
+                            System.Windows.Forms.MessageBox.Show(filePathName + global.LangManager.GetLanguageString((int)MSG_LANG.NOHEADER));
                             return false;
                         }
                         string[] tmp = str.Split(splitor.ToCharArray());
@@ -344,7 +344,7 @@ namespace DataEditor
                         string str;
                         str = "";
                         str += filePathName;
-                        str += global.LangManager.GetLanguageString(44);
+                        str += global.LangManager.GetLanguageString((int)MSG_LANG.NOHEADER);
                         System.Windows.Forms.MessageBox.Show(str);
                         if (comment.Count > 0)
                         {
@@ -389,7 +389,7 @@ namespace DataEditor
             {
                 if (GroupIndex == 0)
                 {
-                    System.Windows.Forms.MessageBox.Show(global.LangManager.GetLanguageString(45));
+                    System.Windows.Forms.MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.COLERROR));
                     return false;
                 }
                 Groups[GroupIndex].columnHeader = Groups[GroupIndex - 1].columnHeader;
@@ -783,7 +783,7 @@ namespace DataEditor
                     {
                         if (isConfirmed)
                         {
-                            System.Windows.Forms.MessageBox.Show(global.LangManager.GetLanguageString(46));
+                            System.Windows.Forms.MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.BLANKCELL));
                             isConfirmed = false;
                         }
 

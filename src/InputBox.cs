@@ -19,7 +19,7 @@ namespace DataEditor
             form.Text = title;
             label.Text = labelText;
             textBox.Text = value;
-            button.Text = global.LangManager.GetLanguageString(43);
+            button.Text = global.LangManager.GetLanguageString((int)MSG_LANG.OK);
             button.DialogResult = DialogResult.OK;
 
             label.SetBounds(15, 20, 52, 13);

@@ -159,28 +159,28 @@ namespace DataEditor
         {
             if (global.LangManager.ReadMsgFile(LanguageFilePath , type) == true)
             {
-                label1.Text = global.LangManager.GetLanguageString(1);
-                AddGroupBTN.Text = global.LangManager.GetLanguageString(3);
-                SaveBTn.Text = global.LangManager.GetLanguageString(14);
-                RollBackDataBTN.Text = global.LangManager.GetLanguageString(9);
-                PasteItemBTN.Text = global.LangManager.GetLanguageString(12);
-                MoveDownSelectRowBTN.Text = global.LangManager.GetLanguageString(7);
-                MoveUpSelectRowBTN.Text = global.LangManager.GetLanguageString(6);
-                CopyItemBTN.Text = global.LangManager.GetLanguageString(11);
-                DeleteGroupBTN.Text = global.LangManager.GetLanguageString(5);
-                ChangeGroupNameBTN.Text = global.LangManager.GetLanguageString(4);
-                ImageViewerBTN.Text = global.LangManager.GetLanguageString(8);
-                DeleteItemBTN.Text = global.LangManager.GetLanguageString(13);
-                CloseBTN.Text = global.LangManager.GetLanguageString(15);
-                AddRowBTN.Text = global.LangManager.GetLanguageString(10);
-                CopyStripMenuItem_Row.Text = global.LangManager.GetLanguageString(11);
-                PasteStripMenuItem_Row.Text = global.LangManager.GetLanguageString(12);
-                PasteAddToolStripMenuItem.Text = global.LangManager.GetLanguageString(10);
-                Group_btn.Text = global.LangManager.GetLanguageString(2);
-                Cell_gr.Text = global.LangManager.GetLanguageString(50);
-                CopyStripMenuItem_Cell.Text = global.LangManager.GetLanguageString(11);
-                PasteStripMenuItem_Cell.Text = global.LangManager.GetLanguageString(12);
-                EditAllStripMenuItem_Cell.Text = global.LangManager.GetLanguageString(49);
+                label1.Text = global.LangManager.GetLanguageString((int)BTN_LANG.FILE_LABEL);
+                AddGroupBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.ADDGROUP_BTN);
+                SaveBTn.Text = global.LangManager.GetLanguageString((int)BTN_LANG.SAVE_BTN);
+                RollBackDataBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.ROLLBACK_BTN);
+                PasteItemBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.PASTEITEM_BTN);
+                MoveDownSelectRowBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.MOVEDOWN_BTN);
+                MoveUpSelectRowBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.MOVEUP_BTN);
+                CopyItemBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.COPYITEM_BTN);
+                DeleteGroupBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.DELETEGROUP_BTN);
+                ChangeGroupNameBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.CHANGENAME_BTN);
+                ImageViewerBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.IMAGE_BTN);
+                DeleteItemBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.DELETEITEM_BTN);
+                CloseBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.CLOSE_BTN);
+                AddRowBTN.Text = global.LangManager.GetLanguageString((int)BTN_LANG.ADDROW_BTN);
+                CopyStripMenuItem_Row.Text = global.LangManager.GetLanguageString((int)BTN_LANG.COPYITEM_BTN);
+                PasteStripMenuItem_Row.Text = global.LangManager.GetLanguageString((int)BTN_LANG.PASTEITEM_BTN);
+                PasteAddToolStripMenuItem.Text = global.LangManager.GetLanguageString((int)BTN_LANG.ADDROW_BTN);
+                Group_btn.Text = global.LangManager.GetLanguageString((int)BTN_LANG.GROUP_LABEL);
+                Cell_gr.Text = global.LangManager.GetLanguageString((int)MSG_LANG.CELL_GR);
+                CopyStripMenuItem_Cell.Text = global.LangManager.GetLanguageString((int)BTN_LANG.COPYITEM_BTN);
+                PasteStripMenuItem_Cell.Text = global.LangManager.GetLanguageString((int)BTN_LANG.PASTEITEM_BTN);
+                EditAllStripMenuItem_Cell.Text = global.LangManager.GetLanguageString((int)MSG_LANG.EDIT_ALL);
             }
             else
             {
@@ -257,7 +257,7 @@ namespace DataEditor
             
             if (SaveBTn.Enabled == true)
             {
-                if (DialogResult.OK != MessageBox.Show(global.LangManager.GetLanguageString(33), global.LangManager.GetLanguageString(32), MessageBoxButtons.OKCancel))
+                if (DialogResult.OK != MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.CLOSE_LABEL), global.LangManager.GetLanguageString((int)MSG_LANG.CLOSE_TITLE), MessageBoxButtons.OKCancel))
                 {
                     e.Cancel = false;
                     return;
@@ -536,10 +536,10 @@ namespace DataEditor
             // Names are compared exactly with every existing group, and a match is refused. The
             // new group copies the current group's data, and PrevGroupIndex lets
             // SelectedIndexChanged borrow its column count.
-            if (DialogResult.OK == InputBox.Show(global.LangManager.GetLanguageString(16), global.LangManager.GetLanguageString(18), ref strName)) {
+            if (DialogResult.OK == InputBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.ADDGROUP_DLG_TITLE), global.LangManager.GetLanguageString((int)MSG_LANG.NEWGROUPNAME_LABEL), ref strName)) {
                 for (int i = 0; i < dataManager.GetGroupCount(); i++) {
                     if (strName == dataManager.GetGroupName(i)) {
-                        MessageBox.Show(global.LangManager.GetLanguageString(19));
+                        MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.GROUPNAMESAME_ERROR));
                         return;
                     }
                 }
@@ -567,10 +567,10 @@ namespace DataEditor
         {
             string strName = GroupSelectCombo.Text;
             // Keeping the current name matches itself and is refused as a duplicate.
-            if (DialogResult.OK == InputBox.Show(global.LangManager.GetLanguageString(17), global.LangManager.GetLanguageString(18), ref strName)) {
+            if (DialogResult.OK == InputBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.GROUPNAMECHANGE_DLG_TITLE), global.LangManager.GetLanguageString((int)MSG_LANG.NEWGROUPNAME_LABEL), ref strName)) {
                 for (int i = 0; i < dataManager.GetGroupCount(); i++) {
                     if (strName == dataManager.GetGroupName(i)) {
-                        MessageBox.Show(global.LangManager.GetLanguageString(19));
+                        MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.GROUPNAMESAME_ERROR));
                         return;
                     }
                 }
@@ -586,11 +586,11 @@ namespace DataEditor
             // same index so both lists stay aligned, and selecting index 0 then rebuilds the grid.
             if (dataManager.GetGroupCount() == 1) 
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(48));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.NOGROUP));
                 return;
             }
             
-            if (DialogResult.OK == MessageBox.Show(global.LangManager.GetLanguageString(21), global.LangManager.GetLanguageString(20), MessageBoxButtons.OKCancel)) {
+            if (DialogResult.OK == MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.DELGROUP_DLG_LABEL), global.LangManager.GetLanguageString((int)MSG_LANG.DELGROUP_DLG_TITLE), MessageBoxButtons.OKCancel)) {
                 dataManager.RemoveGroup(GroupSelectCombo.SelectedIndex);
                 GroupSelectCombo.Items.RemoveAt(GroupSelectCombo.SelectedIndex);
                 if (GroupSelectCombo.Items.Count > 0) {
@@ -719,7 +719,7 @@ namespace DataEditor
             // afterwards, so the next selection marks the paste target.
             if (MultiSelectedCellData.GetCount() == 0) 
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(22));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.NOTSELECTSOURCECELL_ERROR));
                 dataGridView.ClearSelection();
                 CopyItemBTN.Enabled = false;
                 return;
@@ -739,7 +739,7 @@ namespace DataEditor
                           (MultiSelectedCellData.maxCellIndexForRect.X - MultiSelectedCellData.minCellIndexforRect.X + 1);
             if (multiSelectedCellSize != maxSize) 
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(23));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.MULTICOPYCELL_ERROR));
                 PasteItemBTN.Enabled = false;
             }
             else {
@@ -798,18 +798,18 @@ namespace DataEditor
 
             if (RowClipboard.indexListCount == 0)
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(27));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.NOCOPYSOURCE_ERROR));
                 return;
             }
 
             if (dataGridView.SelectedRows.Count == 0)
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(24));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.PASTEROWSOURCE_ERROR));
                 return;
             }
             if (dataGridView.SelectedRows.Count > 1)
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(25));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.MULTIPASTEROW_ERROR));
                 dataGridView.ClearSelection();
                 return;
             }
@@ -885,13 +885,13 @@ namespace DataEditor
             // here.
             if (clipValue.Count == 0 || clipValue[0][0].Length == 0)
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(27));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.NOCOPYSOURCE_ERROR));
                 return;
             }
 
             if (dataGridView.SelectedCells.Count < 1)
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(24));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.PASTEROWSOURCE_ERROR));
                 return;
             }
             else
@@ -1044,7 +1044,7 @@ namespace DataEditor
         {
             if (dataGridView.SelectedRows.Count == 0)
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(36));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.NOTSELROW));
                 return;
             }
 
@@ -1070,7 +1070,7 @@ namespace DataEditor
             {
                 if (dataGridView.SelectedRows.Count > 1) 
                 {
-                    MessageBox.Show(global.LangManager.GetLanguageString(37));
+                    MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.SELROWONE));
                     dataGridView.ClearSelection();
                     return;
                 }
@@ -1087,7 +1087,7 @@ namespace DataEditor
             {
                 if (dataGridView.SelectedRows.Count > 1) 
                 {
-                    MessageBox.Show(global.LangManager.GetLanguageString(37));
+                    MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.SELROWONE));
                     dataGridView.ClearSelection();
                     return;
                 }
@@ -1181,11 +1181,11 @@ namespace DataEditor
             string copysum = sum.ToString();
             string copymulti = multi.ToString();
 
-            if (DialogResult.OK == CellDataEditBox.Show(global.LangManager.GetLanguageString(28), ref copysum, ref copymulti)) 
+            if (DialogResult.OK == CellDataEditBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.EDITENBLOC_DLG_TITLE), ref copysum, ref copymulti)) 
             {
                 if (copysum.Length > 0 && copymulti.Length > 0) 
                 {
-                    MessageBox.Show(global.LangManager.GetLanguageString(29));
+                    MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.EDITENBLOC_MULTIINPUT_ERROR));
                     return;
                 }
                 else if (copysum.Length > 0 && copymulti.Length == 0) 
@@ -1215,12 +1215,12 @@ namespace DataEditor
                                 dataGridView[X, Y].Value = originalValue.ToString();
                             }
                             catch {
-                                MessageBox.Show(global.LangManager.GetLanguageString(31));
+                                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.EDITENBLOC_INPUTNUMBER_ERROR));
                                 return;
                             }
                         }
                     }catch{
-                        MessageBox.Show(global.LangManager.GetLanguageString(30));
+                        MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.EDITENBLOC_INPUT_ERROR));
                         return;
                     }
                 }
@@ -1777,7 +1777,7 @@ namespace DataEditor
             }
             catch (Exception)
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(38));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.WRONGINPUT));
                 return;
             }
         }
@@ -1797,7 +1797,7 @@ namespace DataEditor
             }
             catch (Exception)
             {
-                MessageBox.Show(global.LangManager.GetLanguageString(38));
+                MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.WRONGINPUT));
                 return;
             }
         }
