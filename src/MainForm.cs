@@ -9,7 +9,7 @@ using System.Drawing;
 
 namespace DataEditor
 {
-    public partial class MainForm : Form //MAIN
+    public partial class MainForm : Form
     {
         DataManager dataManager;
 
@@ -42,7 +42,7 @@ namespace DataEditor
         int MinClientHeight;
         int MinCellWidth;
 
-        public MainForm(string _title, string _filePathName, bool _sortEnable, int _width, int _height, string _langType) //Constroct
+        public MainForm(string _title, string _filePathName, bool _sortEnable, int _width, int _height, string _langType)
         {
             // The global language manager must exist before ChangeLanguageType and the handlers
             // read strings from it.
@@ -148,7 +148,6 @@ namespace DataEditor
             CellSelectionMode();
 
             //메인폼 초기화 
-            //mainform_intilaize
         }
 
         /// <summary>
@@ -383,7 +382,6 @@ namespace DataEditor
             dataGridView.SelectionMode = DataGridViewSelectionMode.FullColumnSelect;
         }
         //셀 랑 Row Column 버튼 변경
-        //active_cell_row_column
 
         private Dictionary<int, Dictionary<int, string>> GetClipboardValue()
         {
@@ -420,7 +418,7 @@ namespace DataEditor
         }
 
         //QUEST_INFO 그룹 이름이 바뀔때 선택
-        private void GroupSelectCombo_SelectedIndexChanged(object sender, EventArgs e) //GroupSelectCombo_SelectedIndexChanged
+        private void GroupSelectCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Rebuilds the grid for the newly chosen group. Both selection records are reset
             // because their cells and rows are gone. Headers and the edited state come from a
@@ -530,7 +528,7 @@ namespace DataEditor
             }
         }
 
-        void AddGroupBTN_Click(object sender, EventArgs e) //AddGroupBTN_Click , Group 추가하는 버튼, 추가하는 버튼 경로 잡아줌
+        void AddGroupBTN_Click(object sender, EventArgs e) //Group 추가하는 버튼, 추가하는 버튼 경로 잡아줌
         {
             string strName = "";
             // Names are compared exactly with every existing group, and a match is refused. The
@@ -915,7 +913,7 @@ namespace DataEditor
             newIndex.X = new int();
             newIndex.Y = new int();
 
-            Dictionary<int, Dictionary<int, string>> clipboardvalue = GetClipboardValue(); //GetClipboardValue
+            Dictionary<int, Dictionary<int, string>> clipboardvalue = GetClipboardValue();
             if (clipboardvalue.Count == 1 && clipboardvalue[0].Count == 1) {
                 for (int SelectedCellNumber = 0; SelectedCellNumber < dataGridView.SelectedCells.Count; SelectedCellNumber++) {
                     dataGridView.SelectedCells[SelectedCellNumber].Value = clipboardvalue[0][0];
@@ -1128,7 +1126,7 @@ namespace DataEditor
             dataManager.Edited(GetCurrentGroupIndex(), true);
         }
 
-        private void AddItemBTN_Click(object sender, EventArgs e) //Add_Row
+        private void AddItemBTN_Click(object sender, EventArgs e)
         {
             // Inserts an empty row below the selected row with the highest index, or below the
             // last row when nothing is selected. Only the group's column count of cells is
@@ -1361,7 +1359,7 @@ namespace DataEditor
             dataManager.Edited(GetCurrentGroupIndex() , true);
         }
 
-        private void RollBackDataBTN_Click(object sender, EventArgs e) //ROOLBACK DATA BTN
+        private void RollBackDataBTN_Click(object sender, EventArgs e)
         {
             // Acts only while there are unsaved edits. The grid is refilled from the data
             // manager's restored copy of the current group, and the first row is recorded as
@@ -1390,7 +1388,7 @@ namespace DataEditor
             RollBackDataBTN.Enabled = false;
         }
 
-        private void SaveBTn_Click(object sender, EventArgs e) //Save Button
+        private void SaveBTn_Click(object sender, EventArgs e)
         {
             // Uses the same error display as closing: the first failing group is shown, and its
             // bad cells are marked red and recorded. Save turns off only after success.
@@ -1425,7 +1423,7 @@ namespace DataEditor
             return;
         }
 
-        private void CloseBTN_Click(object sender, EventArgs e) //Close_Button
+        private void CloseBTN_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -1460,9 +1458,9 @@ namespace DataEditor
             {
                 ColumnSelectionMode();
             }
-        }  //cellselect
+        }
         //셀 수정 시작
-        private void dataGridView_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e) //dataGridView_CellBeginEdit
+        private void dataGridView_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             // Paste is turned off while a cell is being edited.
             PasteItemBTN.Enabled = false;
@@ -1471,8 +1469,7 @@ namespace DataEditor
             RollBackDataBTN.Enabled = true;
         }
         //셀 수정 완료(그룹 변경 포함)
-        //celledit_end_include_group_change
-        private void dataGridView_CellEditEnd(object sender, DataGridViewCellEventArgs e) //dataGridView_CellEditEnd
+        private void dataGridView_CellEditEnd(object sender, DataGridViewCellEventArgs e)
         {
             // Text typed or pasted into one cell is cut at the first tab, so "a\tb" is stored as
             // "a". Tabs act as cell separators in clipboard text.
@@ -1496,7 +1493,6 @@ namespace DataEditor
             dataManager.Edited(GetCurrentGroupIndex() , true);
         }
         //셀 Click Mode
-        //click_mode
         private void dataGridView_MouseDown(object sender, MouseEventArgs e)
         {
             // A left click on a data cell without Ctrl or Shift starts a new selection and clears
@@ -1508,7 +1504,6 @@ namespace DataEditor
                 Point Index = new Point(X, Y);
 
                 //셀 선택 모드
-                //cell_selection_mode
                 if (X != -1 && Y != -1)
                 {
                     if (NowSelectionMode != 0)
@@ -1542,7 +1537,6 @@ namespace DataEditor
                     }
                 }
                 //Row 선택 모드
-                //row_selection_mode
                 else if (X == -1 && Y != -1)
                 {
                     if (NowSelectionMode != 1)
@@ -1621,7 +1615,6 @@ namespace DataEditor
                         dataGridView.ContextMenuStrip = CellContextMenu;
                         dataGridView.Rows[Y].Cells[X].Selected = true;
                         break;
-                    //MultiSelectedRow
                     case 1:
                         if (!isAlreadySelected)
                         {
@@ -1663,8 +1656,7 @@ namespace DataEditor
             }
         }
         //셀 Click 취소(선택 해제)
-        /* dataGridView_MOUSE_CANCEL_CLICK */
-        private void dataGridView_MouseUp(object sender, MouseEventArgs e) //dataGridView
+        private void dataGridView_MouseUp(object sender, MouseEventArgs e)
         {
             // Copy is enabled on every mouse up. Each selected cell not yet in the record is added
             // once, compared by reference, and painted tomato, and the bounding box is refreshed
@@ -1677,7 +1669,6 @@ namespace DataEditor
             {
                 switch (NowSelectionMode)
                 {
-                    //HERE_IS_CELL
                     case 0:
                         foreach (DataGridViewCell cell in dataGridView.SelectedCells)
                         {
@@ -1704,7 +1695,6 @@ namespace DataEditor
                         }
                         break;
 
-                    //HERE_IS_ROW
                     case 1:
                         foreach (DataGridViewRow row in dataGridView.SelectedRows)
                         {
@@ -1735,8 +1725,6 @@ namespace DataEditor
         }
 
         //Short Cut
-        //singe_cell
-        //multi_cell
         private void dataGridView_KeyDown(object sender, KeyEventArgs e)
         {
             // isCTRL and isSHFT are set only when that modifier is the only one held, so
