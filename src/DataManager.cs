@@ -118,8 +118,7 @@ namespace DataEditor
 
                     if (RowLine.Length == 0) { continue; }
 
-                    string str = RowLine;
-                    RowLine = CheckFirstBlank(str);
+                    RowLine = CheckFirstBlank(RowLine);
                     if (RowLine.Length == 0) { continue; }
                     // The bracket line itself goes into no block; it only creates the group whose
                     // lines follow.
@@ -186,7 +185,6 @@ namespace DataEditor
             string dirName, fileName, imgPath;
             dirName = Path.GetDirectoryName(_pathName);
             fileName = Path.GetFileNameWithoutExtension(_pathName);
-            imgPath = "";
             imgPath = Path.Combine(dirName, fileName + ".bmp");
             if (File.Exists(imgPath))
             {
@@ -277,10 +275,8 @@ namespace DataEditor
                 return false;
             }
             string groupName = GetGroupName(GroupIndex);
-            string dirName, fileName, imgPath;
+            string dirName, imgPath;
             dirName = Path.GetDirectoryName(_pathName);
-            fileName = Path.GetFileNameWithoutExtension(_pathName);
-            imgPath = "";
             imgPath = Path.Combine(dirName, groupName + ".bmp");
             if (File.Exists(imgPath))
             {
@@ -318,11 +314,6 @@ namespace DataEditor
                             string str = SpaceCheck(RowLine);
                             Groups[GroupIndex].columnHeaderNames = MakeColumnHeader(ref str);
                             Groups[GroupIndex].columnCount = Groups[GroupIndex].columnHeaderNames.Length;
-
-                            Groups[GroupIndex].columnHeader = lineGroup[count];
-                            str = SpaceCheck(RowLine);
-                            Groups[GroupIndex].columnHeaderNames = MakeColumnHeader(ref str);
-                            Groups[GroupIndex].columnCount = Groups[GroupIndex].columnHeaderNames.Length;
                             existHeader = true;
                         }
                     }
@@ -341,11 +332,7 @@ namespace DataEditor
                     // as the header to set splitor; without one the read fails.
                     if (splitor == null)
                     {
-                        string str;
-                        str = "";
-                        str += filePathName;
-                        str += global.LangManager.GetLanguageString((int)MSG_LANG.NOHEADER);
-                        System.Windows.Forms.MessageBox.Show(str);
+                        System.Windows.Forms.MessageBox.Show(filePathName + global.LangManager.GetLanguageString((int)MSG_LANG.NOHEADER));
                         if (comment.Count > 0)
                         {
                             Groups[GroupIndex].columnHeader = comment[comment.Count - 1];
@@ -361,13 +348,12 @@ namespace DataEditor
                     }
 
                     // データを分解して格納
-                    string Data = RowLine;
-                    string str3 = Data;
+                    string str3 = RowLine;
                     // A header split by spaces gives a tab splitor, so a row without tabs has its
                     // blanks turned into tabs as the header's were.
                     if (splitor == "\t" && str3.IndexOf('\t') == -1)
                     {
-                        str3 = SpaceCheck(Data);
+                        str3 = SpaceCheck(RowLine);
                     }
 
                     List<string> linebuf = new List<string>();
@@ -447,18 +433,17 @@ namespace DataEditor
                 resultStr += tmpStr;
             }
             //後ろからつめていく
-            string StrBuf = resultStr;
             // Trims trailing spaces and tabs; a trailing ',' stops the trim like any other
             // character.
-            if (StrBuf.Length > 0)
+            if (resultStr.Length > 0)
             {
-                int len = StrBuf.Length - 1; ;
+                int len = resultStr.Length - 1;
                 for (int count = len; count >= 0; count--)
                 {
-                    if (StrBuf[count] == '\t' || StrBuf[count] == ' ')
+                    if (resultStr[count] == '\t' || resultStr[count] == ' ')
                     {
                     }
-                    else if (StrBuf[count] == CameSplitorSign.ToCharArray()[0])
+                    else if (resultStr[count] == CameSplitorSign.ToCharArray()[0])
                     {
                         break;
                     }
@@ -466,10 +451,9 @@ namespace DataEditor
                     {
                         break;
                     }
-                    StrBuf = StrBuf.Remove(count, 1);
+                    resultStr = resultStr.Remove(count, 1);
                 }
             }
-            resultStr = StrBuf;
             return resultStr;
         }
 
@@ -507,7 +491,6 @@ namespace DataEditor
             }
 
             string GroupNameBuf = "";
-            string tmpStr = "";
             string tabSign = "\t";
             string[] strs = str.Split(tabSign.ToCharArray());
             foreach (string s in strs)
@@ -532,10 +515,6 @@ namespace DataEditor
                     }
                     int len = GroupNameBuf.Length - begin;
                     GroupNameBuf = GroupNameBuf.Remove(begin, len);
-                }
-                else
-                {
-                    tmpStr += s;
                 }
             }
 
@@ -904,8 +883,7 @@ namespace DataEditor
                 Groups[destIndex].originGridData.Add(new List<string>());
                 for (int c = 0; c < Groups[sourceIndex].gridData[r].Count; c++)
                 {
-                    string val = "";
-                    val = Groups[sourceIndex].gridData[r][c];
+                    string val = Groups[sourceIndex].gridData[r][c];
 
                     Groups[destIndex].gridData[newRow].Add(val);
                     Groups[destIndex].originGridData[newRow].Add(val);

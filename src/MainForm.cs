@@ -768,8 +768,7 @@ namespace DataEditor
             RowClipboard.selectedRowList.Clear();
             for (int i = 0; i < MultiSelectedRowData.indexListCount; i++)
             {
-                DataGridViewRow temp = new DataGridViewRow();
-                temp = MultiSelectedRowData.GetRowByIndex(MultiSelectedRowData.IndexList[i]);
+                DataGridViewRow temp = MultiSelectedRowData.GetRowByIndex(MultiSelectedRowData.IndexList[i]);
                 RowClipboard.selectedRowList.Add(temp);
                 RowClipboard.indexListCount = RowClipboard.selectedRowList.Count;
             }
@@ -904,14 +903,7 @@ namespace DataEditor
             int maxSize = (MultiSelectedCellData.maxCellIndexForRect.Y - MultiSelectedCellData.minCellIndexforRect.Y + 1) *
                           (MultiSelectedCellData.maxCellIndexForRect.X - MultiSelectedCellData.minCellIndexforRect.X + 1);
 
-            System.Drawing.Point Diff = new System.Drawing.Point();
             System.Drawing.Point newIndex = new System.Drawing.Point();
-
-            Diff.X = MultiSelectedCellData.minCellIndexforRect.X - CellClipboard.minCellIndexforRect.X;
-            Diff.Y = MultiSelectedCellData.minCellIndexforRect.Y - CellClipboard.minCellIndexforRect.Y;
-            List<string> cellNumberInPasteCell = new List<string>();
-            newIndex.X = new int();
-            newIndex.Y = new int();
 
             Dictionary<int, Dictionary<int, string>> clipboardvalue = GetClipboardValue();
             if (clipboardvalue.Count == 1 && clipboardvalue[0].Count == 1) {
@@ -1173,11 +1165,8 @@ namespace DataEditor
             // added to each cell, so "12.5" plus "3" becomes "15.5". A cell that is empty or not a
             // number stops the loop with a message, and cells already changed keep their new
             // values. Conversion follows the current culture.
-            StringBuilder sum = new StringBuilder();
-            StringBuilder multi = new StringBuilder();
-
-            string copysum = sum.ToString();
-            string copymulti = multi.ToString();
+            string copysum = "";
+            string copymulti = "";
 
             if (DialogResult.OK == CellDataEditBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.EDITENBLOC_DLG_TITLE), ref copysum, ref copymulti)) 
             {
@@ -1201,7 +1190,7 @@ namespace DataEditor
                     try
                     {
                         // A non-numeric amount lands in the outer catch before any cell changes.
-                        double SelectionValue = Convert.ToDouble(copymulti.ToString());
+                        double SelectionValue = Convert.ToDouble(copymulti);
 
                         for (int i = 0; i < MultiSelectedCellData.GetCount(); i++) 
                         {
@@ -1366,7 +1355,6 @@ namespace DataEditor
             // selected.
             if (SaveBTn.Enabled == true)
             {
-                int cnt = dataGridView.Rows.Count;
                 while (dataGridView.Rows.Count != 0)
                 {
                     dataGridView.Rows.Remove(dataGridView.Rows[0]);
@@ -1501,7 +1489,6 @@ namespace DataEditor
             if (e.Button == MouseButtons.Left)
             {
                 int X = dataGridView.HitTest(e.X, e.Y).ColumnIndex, Y = dataGridView.HitTest(e.X, e.Y).RowIndex;
-                Point Index = new Point(X, Y);
 
                 //셀 선택 모드
                 if (X != -1 && Y != -1)
@@ -1676,9 +1663,6 @@ namespace DataEditor
 
                             cell.Style.SelectionBackColor = SelectionCellBackgroun_;
 
-                            DataGridViewCell newMultiSelectedCell = cell.Clone() as DataGridViewCell;
-                            newMultiSelectedCell = cell;
-
                             for (int i = 0; i < MultiSelectedCellData.CellList.Count; i++)
                             {
                                 if (MultiSelectedCellData.CellList[i] == cell)
@@ -1689,7 +1673,7 @@ namespace DataEditor
                             }
                             if (!isAlreadySelected)
                             {
-                                MultiSelectedCellData.CellList.Add(newMultiSelectedCell);
+                                MultiSelectedCellData.CellList.Add(cell);
                             }
                             CheckMinCellIndex();
                         }
