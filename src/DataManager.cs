@@ -51,7 +51,7 @@ namespace DataEditor
         private List<GroupData> Groups = new List<GroupData>();
 
         // エラーデータ
-        private Dictionary<int, List<Point>> errorCellPoiint = new Dictionary<int, List<Point>>();
+        private Dictionary<int, List<Point>> errorCellPoint = new Dictionary<int, List<Point>>();
 
         // エントリが登録されていないグループのインデックス
         private List<int> errorIncludeGroupIndex = new List<int>();
@@ -389,7 +389,7 @@ namespace DataEditor
         // 最初の余分な空白などを削除する
         private string SpaceCheck(string strLine)
         {
-            string CameSplitorSign = ",";
+            string CommaSplitorSign = ",";
             string resultStr = "";
             string tmpStr = "";
             //先頭からつめていく 
@@ -443,7 +443,7 @@ namespace DataEditor
                     if (resultStr[count] == '\t' || resultStr[count] == ' ')
                     {
                     }
-                    else if (resultStr[count] == CameSplitorSign.ToCharArray()[0])
+                    else if (resultStr[count] == CommaSplitorSign.ToCharArray()[0])
                     {
                         break;
                     }
@@ -531,7 +531,7 @@ namespace DataEditor
             {
                 return null;
             }
-            string CameSplitorSign = ",";
+            string CommaSplitorSign = ",";
             string[] columnHeaderNameBuf;
 
             string buff = str;
@@ -552,7 +552,7 @@ namespace DataEditor
             }
             else
             {
-                splitor = CameSplitorSign;
+                splitor = CommaSplitorSign;
             }
 
             columnHeaderNameBuf = buff.Split(splitor.ToCharArray());
@@ -732,17 +732,17 @@ namespace DataEditor
             // Both names refer to the group's own lists; after clearing, only originGridData is
             // read.
             List<List<string>> origDatatemp = Groups[GroupIndex].originGridData;
-            List<List<string>> DatatBuf = Groups[GroupIndex].gridData;
-            DatatBuf.Clear();
+            List<List<string>> DataBuf = Groups[GroupIndex].gridData;
+            DataBuf.Clear();
 
             for (int count = 0; count < origDatatemp.Count; count++)
             {
-                DatatBuf.Add(new List<string>()); // データ一個分格納する配列を追加
+                DataBuf.Add(new List<string>()); // データ一個分格納する配列を追加
 
                 // Copies every cell of the row as it was loaded, however many there are.
                 for (int i = 0; i < origDatatemp[count].Count; i++)
                 {
-                    DatatBuf[count].Add(origDatatemp[count][i]);
+                    DataBuf[count].Add(origDatatemp[count][i]);
                 }
             }
         }
@@ -776,7 +776,7 @@ namespace DataEditor
             {
                 // Add throws if the group already has an entry, so ClearErrorList must run between
                 // failed saves.
-                errorCellPoiint.Add(groupIndex, buffPointPosList);
+                errorCellPoint.Add(groupIndex, buffPointPosList);
             }
 
             return isConfirmed;
@@ -784,7 +784,7 @@ namespace DataEditor
 
         public void ClearErrorList()
         {
-            errorCellPoiint.Clear();
+            errorCellPoint.Clear();
         }
 
         // グループを新しく追加
@@ -842,7 +842,7 @@ namespace DataEditor
             Groups[groupIndex].clientSize.Y = 830;
         }
 
-        public Dictionary<int, List<Point>> GetErrorCellPoint() { return errorCellPoiint; }
+        public Dictionary<int, List<Point>> GetErrorCellPoint() { return errorCellPoint; }
 
         public List<string> GetGroupRow(int groupIndex, int rowIndex) { return Groups[groupIndex].gridData[rowIndex]; }
         public void SetGroupName(int groupIndex, string name) { Groups[groupIndex].SetGroupName(name); }

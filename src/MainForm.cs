@@ -23,8 +23,8 @@ namespace DataEditor
         MultiSelectCell CellClipboard;
 
         DataGridViewCellStyle NormalCellStyle_;
-        Color SelectionCellBackgroun_;
-        Color NonSelectionCellBackgroun_;
+        Color SelectionCellBackground_;
+        Color NonSelectionCellBackground_;
 
         // Lang.msg beside DataEditor.exe; CodeBase is a file URI, so it is taken as a local path.
         internal static readonly string LanguageFilePath = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), "Lang.msg");
@@ -125,8 +125,8 @@ namespace DataEditor
             Text = _title;
             Height = _height;
             NormalCellStyle_ = new DataGridViewCellStyle();
-            SelectionCellBackgroun_ = Color.Tomato;
-            NonSelectionCellBackgroun_ = NormalCellStyle_.SelectionBackColor;
+            SelectionCellBackground_ = Color.Tomato;
+            NonSelectionCellBackground_ = NormalCellStyle_.SelectionBackColor;
 
             isCTRL = false;
             isSHFT = false;
@@ -910,7 +910,7 @@ namespace DataEditor
                 for (int SelectedCellNumber = 0; SelectedCellNumber < dataGridView.SelectedCells.Count; SelectedCellNumber++) {
                     dataGridView.SelectedCells[SelectedCellNumber].Value = clipboardvalue[0][0];
                     dataGridView.SelectedCells[SelectedCellNumber].Selected = true; //The selected cell
-                    dataGridView.SelectedCells[SelectedCellNumber].Style.SelectionBackColor = SelectionCellBackgroun_;
+                    dataGridView.SelectedCells[SelectedCellNumber].Style.SelectionBackColor = SelectionCellBackground_;
                 }
             }
             else if (multiSelectedCellSize != maxSize)
@@ -938,7 +938,7 @@ namespace DataEditor
                                 }
                                 dataGridView[newIndex.X, newIndex.Y].Value = clipboardvalue[nowClipboardvalue][nowClip];
                                 dataGridView[newIndex.X, newIndex.Y].Selected = true;
-                                dataGridView[newIndex.X, newIndex.Y].Style.SelectionBackColor = SelectionCellBackgroun_;
+                                dataGridView[newIndex.X, newIndex.Y].Style.SelectionBackColor = SelectionCellBackground_;
                             }
                         }
                     }
@@ -970,7 +970,7 @@ namespace DataEditor
                             }
                             dataGridView[newIndex.X, newIndex.Y].Value = clipboardvalue[nowClipboardvalue][nowClip];
                             dataGridView[newIndex.X, newIndex.Y].Selected = true;
-                            dataGridView[newIndex.X, newIndex.Y].Style.SelectionBackColor = SelectionCellBackgroun_;
+                            dataGridView[newIndex.X, newIndex.Y].Style.SelectionBackColor = SelectionCellBackground_;
                         }
                     }
                 }
@@ -1165,32 +1165,32 @@ namespace DataEditor
             // added to each cell, so "12.5" plus "3" becomes "15.5". A cell that is empty or not a
             // number stops the loop with a message, and cells already changed keep their new
             // values. Conversion follows the current culture.
-            string copysum = "";
-            string copymulti = "";
+            string editValue = "";
+            string stepValue = "";
 
-            if (DialogResult.OK == CellDataEditBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.EDITENBLOC_DLG_TITLE), ref copysum, ref copymulti)) 
+            if (DialogResult.OK == CellDataEditBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.EDITENBLOC_DLG_TITLE), ref editValue, ref stepValue)) 
             {
-                if (copysum.Length > 0 && copymulti.Length > 0) 
+                if (editValue.Length > 0 && stepValue.Length > 0) 
                 {
                     MessageBox.Show(global.LangManager.GetLanguageString((int)MSG_LANG.EDITENBLOC_MULTIINPUT_ERROR));
                     return;
                 }
-                else if (copysum.Length > 0 && copymulti.Length == 0) 
+                else if (editValue.Length > 0 && stepValue.Length == 0) 
                 {
                     for (int i = 0; i < MultiSelectedCellData.GetCount(); i++) 
                     {
                         int X = MultiSelectedCellData.GetCellByIndex(i).ColumnIndex;
                         int Y = MultiSelectedCellData.GetCellByIndex(i).RowIndex;
 
-                        dataGridView[X, Y].Value = copysum;
+                        dataGridView[X, Y].Value = editValue;
                     }
                 }
-                else if (copysum.Length == 0 && copymulti.Length > 0) 
+                else if (editValue.Length == 0 && stepValue.Length > 0) 
                 {
                     try
                     {
                         // A non-numeric amount lands in the outer catch before any cell changes.
-                        double SelectionValue = Convert.ToDouble(copymulti);
+                        double step = Convert.ToDouble(stepValue);
 
                         for (int i = 0; i < MultiSelectedCellData.GetCount(); i++) 
                         {
@@ -1198,7 +1198,7 @@ namespace DataEditor
                             int Y = MultiSelectedCellData.GetCellByIndex(i).RowIndex;
                             try {
                                 double originalValue = Convert.ToDouble(dataGridView[X, Y].Value.ToString());
-                                originalValue += SelectionValue;
+                                originalValue += step;
                                 dataGridView[X, Y].Value = originalValue.ToString();
                             }
                             catch {
@@ -1251,7 +1251,7 @@ namespace DataEditor
         /// </summary>
         private void dataGridView_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
-            bool isInt = true;
+            bool isNumber = true;
             try
             {
                 Convert.ToDouble(e.CellValue1);
@@ -1259,7 +1259,7 @@ namespace DataEditor
             }
             catch
             {
-                isInt = false;
+                isNumber = false;
                 if (e.CellValue1.ToString().Length > e.CellValue2.ToString().Length)
                 {
                     e.SortResult = 1;
@@ -1274,7 +1274,7 @@ namespace DataEditor
                 }
             }
 
-            if (isInt)
+            if (isNumber)
             {
                 if (Convert.ToDouble(e.CellValue1) > Convert.ToDouble(e.CellValue2))
                 {
@@ -1661,7 +1661,7 @@ namespace DataEditor
                         {
                             isAlreadySelected = false;
 
-                            cell.Style.SelectionBackColor = SelectionCellBackgroun_;
+                            cell.Style.SelectionBackColor = SelectionCellBackground_;
 
                             for (int i = 0; i < MultiSelectedCellData.CellList.Count; i++)
                             {
